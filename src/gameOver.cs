@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class gameOver : MonoBehaviour
+{
+    public Text score;
+    public Text Hscore;
+    Service service;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    public void gameOverVoid()
+    {
+        // A missing key reads as 0, so any positive first score becomes the best; a tie leaves it
+        // unchanged.
+        if (PlayerPrefs.GetInt("highScore") < PlayerPrefs.GetInt("score"))
+        {
+            PlayerPrefs.SetInt("highScore", PlayerPrefs.GetInt("score"));
+            PlayerPrefs.Save();
+        }
+        score.text = string.Empty + PlayerPrefs.GetInt("score");
+        Hscore.text = string.Empty+ PlayerPrefs.GetInt("highScore");
+
+		Camera.main.GetComponent<Service>().CallShowAds();
+		// The Android activity bridge only exists on a device, so the editor skips the
+		// interstitial call.
+		if (!Service.UnityEditor)
+		{
+			AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+			AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
+			jo.Call("show_Inter_Ad");
+		}
+	}
+}
