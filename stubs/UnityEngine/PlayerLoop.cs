@@ -12,9 +12,9 @@ namespace UnityEngine
         public const float Step = 0.25f;
         internal const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public static readonly List<(string name, Action build)> Scenes = new List<(string name, Action build)>();
+        internal static readonly List<(string name, Action build)> Scenes = new List<(string name, Action build)>();
         public static readonly List<GameObject> Objects = new List<GameObject>();
-        public static int ActiveScene = -1;
+        internal static int ActiveScene = -1;
 
         static readonly List<(MonoBehaviour behaviour, string method, float time)> invokes = new List<(MonoBehaviour behaviour, string method, float time)>();
         static float time;
