@@ -38,8 +38,8 @@ public class gameOver : MonoBehaviour
 		// interstitial call.
 		if (!Service.UnityEditor)
 		{
-			AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-			AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
+			using AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+			using AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
 			jo.Call("show_Inter_Ad");
 		}
 	}

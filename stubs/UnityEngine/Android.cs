@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class AndroidJavaClass
+    public class AndroidJavaClass : IDisposable
     {
         public AndroidJavaClass(string className)
         {
@@ -17,9 +17,13 @@ namespace UnityEngine
         {
             return (T)(object)new AndroidJavaObject();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         // Java method -> Unity callback and its answer; a null answer is a server switch.
         static readonly Dictionary<string, (string callback, string answer)> sdk = new Dictionary<string, (string callback, string answer)>
@@ -44,6 +48,10 @@ namespace UnityEngine
             {
                 GameObject.Find("Main Camera").SendMessage(reply.callback, reply.answer ?? Environment.GetEnvironmentVariable(methodName) ?? "1");
             }
+        }
+
+        public void Dispose()
+        {
         }
     }
 }
