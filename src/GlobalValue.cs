@@ -15,5 +15,5 @@ public static class GlobalValue
     public static int HutuiAppear;
     public static int GetNoTest_BL;
     public static int GetShowAdsLevel;
-    public static int UITpyeAppear;
+    public static int UITypeAppear;
 }

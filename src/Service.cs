@@ -510,7 +510,7 @@ public class Service : MonoBehaviour
     public void GetUIType(string str)
     {
         int bRet = int.Parse(str);
-        GlobalValue.UITpyeAppear = bRet;
+        GlobalValue.UITypeAppear = bRet;
     }
 
     #endregion
@@ -540,11 +540,11 @@ public class Service : MonoBehaviour
             }
             Destroy(GameObject.Find("Audio_Ads"));
 
-            if (GlobalValue.UITpyeAppear == 1)
+            if (GlobalValue.UITypeAppear == 1)
             {
                 SceneManager.LoadScene("Main");
             }
-            else if (GlobalValue.UITpyeAppear == 2)
+            else if (GlobalValue.UITypeAppear == 2)
             {
                 SceneManager.LoadScene("Main2");
             }

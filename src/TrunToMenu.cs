@@ -15,11 +15,11 @@ public class TrunToMenu : MonoBehaviour
 
     public void TurnScene()
     {
-        if(GlobalValue.UITpyeAppear == 1)
+        if(GlobalValue.UITypeAppear == 1)
         {
             SceneManager.LoadScene("Main");
         }
-        else if(GlobalValue.UITpyeAppear == 2)
+        else if(GlobalValue.UITypeAppear == 2)
         {
             SceneManager.LoadScene("Main2");
         }

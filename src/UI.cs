@@ -134,11 +134,11 @@ public class UI : MonoBehaviour
 	{
 		Camera.main.GetComponent<Service>().CallUIType();
 		// Must run after CallUIType. Any value other than 1 or 2 leaves the scene unchanged.
-		if (GlobalValue.UITpyeAppear == 1)
+		if (GlobalValue.UITypeAppear == 1)
 		{
 			SceneManager.LoadScene("Main");
 		}
-		else if (GlobalValue.UITpyeAppear == 2)
+		else if (GlobalValue.UITypeAppear == 2)
 		{
 			SceneManager.LoadScene("Main2");
 		}

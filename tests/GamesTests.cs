@@ -232,7 +232,7 @@ public class GamesTests
             (service.GetValueOfHutuiCallback, () => GlobalValue.HutuiAppear),
             (service.GetPercentCallback, () => GlobalValue.GetNoTest_BL),
             (service.GetShowAdsLevel, () => GlobalValue.GetShowAdsLevel),
-            (service.GetUIType, () => GlobalValue.UITpyeAppear),
+            (service.GetUIType, () => GlobalValue.UITypeAppear),
         };
         foreach (var (callback, value) in switches)
         {
