@@ -30,8 +30,8 @@ public class gameOver : MonoBehaviour
             PlayerPrefs.SetInt("highScore", PlayerPrefs.GetInt("score"));
             PlayerPrefs.Save();
         }
-        score.text = string.Empty + PlayerPrefs.GetInt("score");
-        Hscore.text = string.Empty+ PlayerPrefs.GetInt("highScore");
+        score.text = PlayerPrefs.GetInt("score").ToString();
+        Hscore.text = PlayerPrefs.GetInt("highScore").ToString();
 
 		Camera.main.GetComponent<Service>().CallShowAds();
 		// The Android activity bridge only exists on a device, so the editor skips the
