@@ -93,14 +93,14 @@ public class jUI : MonoBehaviour
 		// background with black objects and text; any other value swaps the colours.
 		if (PlayerPrefs.GetInt("lamp") == 0)
 		{
-			Camera.main.GetComponent<Camera>().backgroundColor = new Color32(255, 255, 255, 255);
+			Camera.main.backgroundColor = new Color32(255, 255, 255, 255);
 			gameObjeMate.SetColor("_Color", new Color32(0, 0, 0, 255));
 			trailMate.SetColor("_Color", new Color32(0, 0, 0, 255));
 			shopMeta.SetColor("_Color", new Color32(255, 255, 255, 255));
 			gameObjeTextureMate.SetColor("_Color", new Color32(0, 0, 0, 255));
-			splashText.GetComponent<Text>().color = new Color32(0, 0, 0, 255);
-			gameOverText.GetComponent<Text>().color = new Color32(0, 0, 0, 255);
-			score.GetComponent<Text>().color = new Color32(0, 0, 0, 255);
+			splashText.color = new Color32(0, 0, 0, 255);
+			gameOverText.color = new Color32(0, 0, 0, 255);
+			score.color = new Color32(0, 0, 0, 255);
 			// Lamp and turnback sprites take opposite indices in each theme, so both arrays need
 			// at least two entries.
 			lampObjes.GetComponent<Image>().sprite = lampSprite[0];
@@ -108,14 +108,14 @@ public class jUI : MonoBehaviour
 		}
 		else
 		{
-			Camera.main.GetComponent<Camera>().backgroundColor = new Color32(0, 0, 0, 255);
+			Camera.main.backgroundColor = new Color32(0, 0, 0, 255);
 			gameObjeMate.SetColor("_Color", new Color32(255, 255, 255, 255));
 			trailMate.SetColor("_Color", new Color32(255, 255, 255, 255));
 			shopMeta.SetColor("_Color", new Color32(0, 0, 0, 255));
 			gameObjeTextureMate.SetColor("_Color", new Color32(255, 255, 255, 255));
-			splashText.GetComponent<Text>().color = new Color32(255, 255, 255, 255);
-			gameOverText.GetComponent<Text>().color = new Color32(255, 255, 255, 255);
-			score.GetComponent<Text>().color = new Color32(255, 255, 255, 255);
+			splashText.color = new Color32(255, 255, 255, 255);
+			gameOverText.color = new Color32(255, 255, 255, 255);
+			score.color = new Color32(255, 255, 255, 255);
 			lampObjes.GetComponent<Image>().sprite = lampSprite[1];
 			turnbackObjes.GetComponent<Image>().sprite = turnbackSprite[0];
 		}
